@@ -20,12 +20,8 @@ public static class Player
     {
         Input.held.Clear();
         foreach (var word in keys.Split(' '))
-        {
             if (Enum.TryParse(word + "Arrow", true, out KeyCode key))
-            {
                 Input.held.Add(key);
-            }
-        }
         var camera = GameObject.Find("Main Camera");
         camera.SendMessage("Update");
         return camera.transform;
@@ -36,9 +32,7 @@ public static class Player
         Load();
         Console.WriteLine($"frame rate {Application.targetFrameRate}");
         foreach (var group in GameObject.scene.GroupBy(o => o.name))
-        {
             Console.WriteLine($"{group.Count()} {group.Key}");
-        }
         for (string line; (line = Console.ReadLine()) != null;)
         {
             var t = Frame(line);

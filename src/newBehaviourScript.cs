@@ -40,7 +40,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 
         m_texture.Apply();
         // Find returns only one of the nine "testName" cubes.
-        GameObject.Find("testName").GetComponent<Renderer>().material.mainTexture = image1;
+        GameObject.Find("testName").GetComponent<Renderer>().material.mainTexture = m_texture;
         var aa1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
         aa1.name = "aaa";
         aa1.transform.position = new Vector3(-1, 2, -1);

@@ -47,16 +47,11 @@ public class GameObject : Object
 
     public static GameObject Find(string name) => scene.Find(o => o.name == name);
 
-    public static GameObject CreatePrimitive(PrimitiveType type)
-    {
-        var primitive = new GameObject(type.ToString());
-        primitive.AddComponent<Renderer>();
-        return primitive;
-    }
+    public static GameObject CreatePrimitive(PrimitiveType type) => new(type.ToString()) { components = { new Renderer() } };
 
     public T AddComponent<T>() where T : Component, new()
     {
-        var component = new T { gameObject = this };
+        var component = new T();
         components.Add(component);
         return component;
     }
@@ -66,19 +61,11 @@ public class GameObject : Object
     public void SendMessage(string methodName)
     {
         foreach (var component in components)
-        {
-            component.GetType()
-                .GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                ?.Invoke(component, null);
-        }
+            component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
     }
 }
 
-public class Component : Object
-{
-    public GameObject gameObject;
-    public Transform transform => gameObject.transform;
-}
+public class Component : Object { }
 
 public class MonoBehaviour : Component { }
 
@@ -103,6 +90,7 @@ public class Texture2D : Texture
     public int width => pixels.GetLength(0);
     public int height => pixels.GetLength(1);
     public void SetPixel(int x, int y, Color color) => pixels[x, y] = color;
+    public Color GetPixel(int x, int y) => pixels[x, y];
     public void Apply() { }
 }
 
@@ -111,12 +99,7 @@ public class Transform
     public Vector3 position;
     public Quaternion rotation;
 
-    public void Translate(float x, float y, float z)
-    {
-        position.x += x;
-        position.y += y;
-        position.z += z;
-    }
+    public void Translate(float x, float y, float z) => position = new(position.x + x, position.y + y, position.z + z);
 }
 
 public static class Mathf
