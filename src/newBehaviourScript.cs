@@ -4,7 +4,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 {
     public NewBehaviourScript()
     {
-        speed = (float)0.056250000000;
+        speed = 0.05625f;
     }
     // Use this for initialization
     private void Start()
@@ -87,15 +87,15 @@ public partial class NewBehaviourScript : MonoBehaviour
         {
             // (r + 90) degrees to radians: 360 degrees map to 2π. At r = 0 the angle is 90°, so x
             // changes by about 0 and z grows by speed, moving the camera along +z.
-            po.x -= (float)speed * Mathf.Cos((r + 90) / 360f * (2 * Mathf.PI));
-            po.z += (float)speed * Mathf.Sin((r + 90) / 360f * (2 * Mathf.PI));
+            po.x -= speed * Mathf.Cos((r + 90) / 360f * (2 * Mathf.PI));
+            po.z += speed * Mathf.Sin((r + 90) / 360f * (2 * Mathf.PI));
         }
         
         if (Input.GetKey (KeyCode.DownArrow)) 
         {
             // Same step as UpArrow with speed negated, so holding both arrows cancels out.
-            po.x -= (float)-speed * Mathf.Cos((r + 90) / 360f * (2 * Mathf.PI));
-            po.z += (float)-speed * Mathf.Sin((r + 90) / 360f * (2 * Mathf.PI));
+            po.x -= -speed * Mathf.Cos((r + 90) / 360f * (2 * Mathf.PI));
+            po.z += -speed * Mathf.Sin((r + 90) / 360f * (2 * Mathf.PI));
         }
 
 
