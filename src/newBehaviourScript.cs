@@ -41,9 +41,9 @@ public partial class NewBehaviourScript : MonoBehaviour
         m_texture.Apply();
         // Find returns only one of the nine "testName" cubes.
         GameObject.Find("testName").GetComponent<Renderer>().material.mainTexture = m_texture;
-        var aa1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-        aa1.name = "aaa";
-        aa1.transform.position = new Vector3(-1, 2, -1);
+        var aaa = GameObject.CreatePrimitive(PrimitiveType.Cube);
+        aaa.name = "aaa";
+        aaa.transform.position = new Vector3(-1, 2, -1);
         GameObject.Find("aaa").GetComponent<Renderer>().material.mainTexture = image1;
 
         GameObject cube = GameObject.Find("Cube");
